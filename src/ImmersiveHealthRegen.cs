@@ -1,11 +1,8 @@
 using TheForest.Utils;
 using RedLoader;
 using SonsSdk;
-using SonsSdk.Attributes;
 using UnityEngine;
 using SUI;
-using UnityEngine.UI;
-using Sons.Input;
 
 namespace ImmersiveHealthRegen
 {
