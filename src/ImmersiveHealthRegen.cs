@@ -38,9 +38,9 @@ namespace ImmersiveHealthRegen
         {
             if (!Config.EnableHealthRegen.Value) return;
 
-            var p = LocalPlayer.Vitals;
+            var vitals = LocalPlayer.Vitals;
 
-            if (!p.IsHealing() && (!p.IsHungry || Config.HungryHeal.Value) && (!p.IsThirsty || Config.ThirstyHeal.Value) && (!p.IsSick || Config.SickHeal.Value) && (!p.IsCold || Config.ColdHeal.Value))
+            if (!vitals.IsHealing() && (!vitals.IsHungry || Config.HungryHeal.Value) && (!vitals.IsThirsty || Config.ThirstyHeal.Value) && (!vitals.IsSick || Config.SickHeal.Value) && (!vitals.IsCold || Config.ColdHeal.Value))
             {
                 // Time pauses while a need blocks healing but is kept, not reset.
                 _timer += Time.deltaTime;
